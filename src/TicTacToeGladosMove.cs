@@ -1014,10 +1014,10 @@ safety = true ;
 	yield return new WaitForSeconds (0.1f);
 if (safety ==true ) {
 safety = false ;
-			// First move of a game: any cell. Random.Range(0,8) with ints gives 0 to 7, so cell 8
-			// (C3) is never her opening move.
+			// First move of a game: any cell. Random.Range with ints leaves out its maximum, so
+			// Random.Range(0,9) gives 0 to 8.
 			if ( Round == 1 ) {
-				GlaStart = Random.Range(0,8);
+				GlaStart = Random.Range(0,9);
 				StartCoroutine( Randomizing ())  ;
 			}
 

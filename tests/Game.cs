@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -28,4 +30,16 @@ public class Game
 	public T Manager<T>() where T : Component { return Engine.Find("GameManager").GetComponent<T>(); }
 	public string Text(string name) { return Engine.Find(name).GetComponent<GUIText>().text; }
 	public bool Said(string what) { return Screen.ToString().Contains(what); }
+	public int Count(string line) { return Screen.ToString().Split('\n').Count(l => l.EndsWith(line)); }
+
+	/// <summary>Plays tic-tac-toe as a person would: on the player's turn, clicks the first free cell.</summary>
+	public void PlayTicTacToeUntil(Func<bool> done)
+	{
+		for (double end = Engine.Time + 900; !done() && Engine.Time < end; )
+		{
+			GameObject free = MainScene.Cells.Select(Find).FirstOrDefault(cell => cell.activeSelf
+				&& !cell.GetComponent<TTTButton>().GladosRound && !cell.GetComponent<TTTButton>().SelectionDisable);
+			Run(free != null ? "click " + free.name : "wait 0.5");
+		}
+	}
 }
