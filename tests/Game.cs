@@ -32,6 +32,12 @@ public class Game
 	public bool Said(string what) { return Screen.ToString().Contains(what); }
 	public int Count(string line) { return Screen.ToString().Split('\n').Count(l => l.EndsWith(line)); }
 
+	/// <summary>Plays on, a twentieth of a second at a time, until done (at most 15 minutes of game time).</summary>
+	public void Until(Func<bool> done)
+	{
+		for (double end = Engine.Time + 900; !done() && Engine.Time < end; ) Run("wait 0.05");
+	}
+
 	/// <summary>Plays tic-tac-toe as a person would: on the player's turn, clicks the first free cell.</summary>
 	public void PlayTicTacToeUntil(Func<bool> done)
 	{
