@@ -41,12 +41,12 @@ public class FacialMouth : MonoBehaviour {
 		int n1 = (int)Mathf.Floor(fLow * nSamples / fMax);
 		int n2 = (int)Mathf.Floor(fHigh * nSamples / fMax);
 		float sum = 0;
-		// sum the volumes of frequencies fLow to fHigh, scaled by the band width
+		// average the volumes of frequencies fLow to fHigh
 		for (int i=n1; i <= n2; i++) {
 			sum += freqData[i];
 		}
-		// With the defaults that is 27 bins, so the sum is multiplied by 27.
-		return sum * (n2-n1+1);
+		// With the defaults that is 27 bins, so the sum is divided by 27.
+		return sum / (n2-n1+1);
 	}
 	// Fire it up
 	public virtual void Start () {
