@@ -11,10 +11,9 @@ public class TestAllAnimation : MonoBehaviour {
 	public virtual void Update () {
 		if (Input.GetKeyUp ("right")) {
 		  CurrentTrack++;
-			// Running past the end clamps the index to Length and plays nothing. The next left
-			// press then plays the last clip.
+			// Running past the end keeps the index on the last clip and plays nothing new.
 			if (CurrentTrack >= AnimationToPlay.Length) {
-				CurrentTrack = AnimationToPlay.Length;
+				CurrentTrack = AnimationToPlay.Length - 1;
 				return;
 			}
 		  // Keeps the name of the clip being left.
@@ -25,8 +24,8 @@ public class TestAllAnimation : MonoBehaviour {
 		}
 		if (Input.GetKeyUp ("left")) {
 		  CurrentTrack--;
-			// Stepping down to index 0 returns without changing the clip.
-			if (CurrentTrack <= 0) {
+			// Stepping below index 0 keeps the index on clip 0 and plays nothing new.
+			if (CurrentTrack < 0) {
 				CurrentTrack = 0;
 				return;
 			}
