@@ -20,7 +20,7 @@ namespace UnityEngine
 		public static TextWriter Out = Console.Out;
 		public static readonly Dictionary<int, Action> Levels = new Dictionary<int, Action>();
 		public static readonly List<GameObject> Objects = new List<GameObject>();
-		public static int Frame;
+		static int Frame;
 		public static bool Quit;
 		public static double Time { get { return Frame / 60.0; } }
 
