@@ -14,9 +14,10 @@ public class DialogBobling : MonoBehaviour {
 	
 	private bool BOB;
 	/// <summary>
-	/// Holds one coordinate only: if both flags are set, the X read in Awake replaces the Y.
+	/// The Y and the X read in Awake, which ResetPos puts back.
 	/// </summary>
 	private float LastPost;
+	private float LastPostX;
 
 	public DialogBobling(){
 		BobVertical = true;
@@ -31,8 +32,8 @@ public class DialogBobling : MonoBehaviour {
 		}
 		// Horizontal
 		if (BobHorizontal == true) {
-			LastPost = transform.position.x;// AXIS X
-			transform.position = new Vector3(LastPost,transform.position.y,transform.position.z);
+			LastPostX = transform.position.x;// AXIS X
+			transform.position = new Vector3(LastPostX,transform.position.y,transform.position.z);
 		}
 	}
 	// Call this function to stop it boblingng
@@ -44,7 +45,7 @@ public class DialogBobling : MonoBehaviour {
 		}
 		// Horizontal
 		if (BobHorizontal == true) {
-			transform.position = new Vector3(LastPost,transform.position.y,transform.position.z);
+			transform.position = new Vector3(LastPostX,transform.position.y,transform.position.z);
 		}
 	}
 	// the boblingngnng

@@ -75,10 +75,11 @@ public class NekomimiFaceposer : MonoBehaviour
 			blendOne -= BlinkingSpeed;
 		}
 		
-		// Both flags clear at or below zero, so the blink idles until EyeBlinking sets startblink
-		// again.
+		// Both flags clear at or below zero and the eyelid is set open, so the blink idles until
+		// EyeBlinking sets startblink again.
 		if (!(blendOne > 0))
 		{
+			skinnedMeshRenderer.SetBlendShapeWeight(3, blendOne);
 			startblinkB = false;
 			startblink = false;
 		}

@@ -13,13 +13,16 @@ public class MenuTests
 		game.Run("wait 0.9");
 		Assert.True(game.Said("Music plays MenuMusic"));
 		Assert.DoesNotContain(Menu, game.Shows);
-		game.Run("wait 0.5");
+		SkinnedMeshRenderer face = game.Find("NekomimiGlados").GetComponent<SkinnedMeshRenderer>();
+		game.Run("wait 0.2");
+		Assert.NotEqual(0, face.GetBlendShapeWeight(3));
+		game.Run("wait 0.3");
 		Assert.All(Menu, name => Assert.True(game.Shows(name)));
 		Assert.True(game.Said("Music plays GladosButtonSound"));
 		GameObject her = game.Find("NekomimiGlados");
 		Assert.Equal("IdleA", her.animation.playing);
-		SkinnedMeshRenderer face = her.GetComponent<SkinnedMeshRenderer>();
-		Assert.NotEqual(0, face.GetBlendShapeWeight(3));
+		// The blink is over and the eye open again.
+		Assert.Equal(0, face.GetBlendShapeWeight(3));
 		Assert.NotEqual(0, face.GetBlendShapeWeight(8));
 		OrbitCamera orbit = game.Find("OrbitCam").GetComponent<OrbitCamera>();
 		Vector3 start = orbit.transform.position;
