@@ -23,10 +23,9 @@ public class Aboutpage : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var True = true;
 		// Escape counts only while AboutNow is true. Clearing it stops later presses from
 		// restarting the slide-in again.
-		if (AboutNow == True) 
+		if (AboutNow) 
 		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
 		{
 			StartCoroutine_Auto(MainMenuStacker.RunTheEffect());

@@ -12,14 +12,12 @@ public class Effect_up_disappear : MonoBehaviour {
 	private bool UpdateMove;
 	// When triggered anything, Supposed to be triggered as when shot
 	public virtual void Start () {
-		// A local true constant, so the test reads as StartAtFirst == true.
-		bool StartUpNext = true;
 		// ================== CONSOLE
 		FirstPos = transform.position.y;
 		// ================== CONSOLE
 		gameObject.SetActive(false);
 		// ================== CONSOLE
-		if (StartAtFirst == StartUpNext) {
+		if (StartAtFirst == true) {
 			// The object was just deactivated, so Update runs only once something reactivates it.
 			this.TriggerUp();
 		}
@@ -43,7 +41,6 @@ public class Effect_up_disappear : MonoBehaviour {
 	}
 	// Move it up and fade it out
 	public virtual void Update () {
-		bool Going = true;
 		// ================== CONSOLE
 		SecPos = transform.position.y;
 		// At 0.005 units per frame, about 41 frames pass before the 0.2 limit hides it. The alpha,
@@ -52,7 +49,7 @@ public class Effect_up_disappear : MonoBehaviour {
 			UpdateMove = false;
 			guiTexture.enabled = false;
 			gameObject.SetActive(false);
-		}else if (UpdateMove == Going) {
+		}else if (UpdateMove == true) {
 		// Status bar move
 
 		// ====== RIZE THE UP BAB

@@ -45,17 +45,15 @@ public class NekomimiFaceposer : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool trueValue = true;
-		if (RandomBlinking == trueValue)
+		if (RandomBlinking)
 			BlinkNow();
-		if (RandomFace == trueValue)
+		if (RandomFace)
 			FaceRandomNow();
 	}
 
 	public virtual void BlinkNow()
 	{
-		bool trueValue = true;
-		if (startblink == trueValue)
+		if (startblink)
 		{
 			skinnedMeshRenderer.SetBlendShapeWeight(3, blendOne);
 			blendOne += BlinkingSpeed;
@@ -69,7 +67,7 @@ public class NekomimiFaceposer : MonoBehaviour
 			startblink = false;
 		}
 		
-		if (startblinkB == trueValue)
+		if (startblinkB)
 		{
 			skinnedMeshRenderer.SetBlendShapeWeight(3, blendOne);
 			blendOne -= BlinkingSpeed;
@@ -108,7 +106,6 @@ public class NekomimiFaceposer : MonoBehaviour
 
 	public virtual void FaceRandomNow()
 	{
-		bool trueValue = true;
 		// Weights are applied before the step, so the values shown lag the clamps by one frame.
 		skinnedMeshRenderer.SetBlendShapeWeight(16, blendtwo);
 		skinnedMeshRenderer.SetBlendShapeWeight(21, blendtwo);
@@ -117,13 +114,13 @@ public class NekomimiFaceposer : MonoBehaviour
 		skinnedMeshRenderer.SetBlendShapeWeight(17, blendthree);
 		skinnedMeshRenderer.SetBlendShapeWeight(19, blendthree);
 		
-		if (plusyes == trueValue)
+		if (plusyes)
 		{
 			blendtwo += faceSpeed;
 			blendthree += faceSpeed;
 		}
 		
-		if (minusyes == trueValue)
+		if (minusyes)
 		{
 			blendtwo -= faceSpeed;
 			blendthree -= faceSpeed;

@@ -16,8 +16,7 @@ public class ObserveCode : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void randomvoice()
 	{
-		var True = true;
-		if (this.ObserveNow == True)
+		if (this.ObserveNow)
 		{
 			UnityEngine.AudioClip RandomSelect = this.RandomVoice[UnityEngine.Random.Range(0, this.RandomVoice.Length)];
 			var NekomimiFacialMouth = (FacialMouth)this.NekomimiGlados.GetComponent(typeof(FacialMouth));
@@ -30,8 +29,7 @@ public class ObserveCode : UnityEngine.MonoBehaviour
 	}
 	public virtual void Hide_n_active()
 	{
-		var True = true;
-		if (this.ObserveNow == True)
+		if (this.ObserveNow)
 		{
 			((RandomOrbitRotate)this.GetComponent(typeof(RandomOrbitRotate))).RandomizeNow = false;
 			this.MainMenuStacker.TurnOff();
@@ -43,8 +41,7 @@ public class ObserveCode : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var True = true;
-		if (ObserveNow == True)
+		if (ObserveNow)
 		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
 		{
 			StartCoroutine_Auto(MainMenuStacker.RunTheEffect());

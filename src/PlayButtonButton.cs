@@ -29,9 +29,8 @@ public class PlayButtonButton : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var True = true;
 		// Escape runs the same toggle as a click, which brings the game buttons back.
-		if (OnButton == True) if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape)) StartCoroutine_Auto(Yoyo());
+		if (OnButton) if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape)) StartCoroutine_Auto(Yoyo());
 	}
 	
 	public virtual IEnumerator Yoyo()

@@ -283,8 +283,6 @@ public class PlayRPS : MonoBehaviour
 
     public virtual System.Collections.IEnumerator Fireaway()
     {
-        // The comparisons with yey are plain tests for true.
-        var yey = true;
         ((RPSButton)RPSIcon.Rock.GetComponent(typeof(RPSButton))).ButtonActive = true;
         ((RPSButton)RPSIcon.Paper.GetComponent(typeof(RPSButton))).ButtonActive = true;
         ((RPSButton)RPSIcon.Scissor.GetComponent(typeof(RPSButton))).ButtonActive = true;
@@ -312,7 +310,7 @@ public class PlayRPS : MonoBehaviour
         yield return new WaitForSeconds(2);
         // Whichever of the three flags is set, GladosCounterAttack answers with the hand that
         // beats it. That path always ends in GladosRandomWinning.
-        if(RPSChoosen.playscissor==yey || RPSChoosen.playpaper==yey || RPSChoosen.playrock==yey) StartCoroutine_Auto(GladosCounterAttack());
+        if(RPSChoosen.playscissor==true || RPSChoosen.playpaper==true || RPSChoosen.playrock==true) StartCoroutine_Auto(GladosCounterAttack());
         else StartCoroutine_Auto(GladosRandomAttack());
     }
 
@@ -471,9 +469,7 @@ public class PlayRPS : MonoBehaviour
 
     public virtual void EffectSystem(bool win)
     {
-        // The comparison with win_effect_load is simply the win == true case. Exactly one of the
-        // two branches runs.
-        var win_effect_load = true;
+        // Exactly one of the two branches runs.
         GameObject Effectload = null;
         if(!win)
         {
@@ -483,7 +479,7 @@ public class PlayRPS : MonoBehaviour
             Effectload.SetActive(true);
             ((Effect_up_disappear)Effectload.GetComponent(typeof(Effect_up_disappear))).TriggerUp();
         }
-        if(win == win_effect_load)
+        if(win)
         {
             // This picks EffectGUI[0] or EffectGUI[1].
             Effectload = EffectGUI[UnityEngine.Random.Range(0,2)];
@@ -744,9 +740,8 @@ public class PlayRPS : MonoBehaviour
     //Button Functioning
     public virtual void Update()
     {
-        var yey = true;
         // During a match, Escape reloads scene 0 instead of unwinding the running coroutines.
-        if(OnGame == yey && Input.GetKeyDown(KeyCode.Escape)) Application.LoadLevel(0);
+        if(OnGame && Input.GetKeyDown(KeyCode.Escape)) Application.LoadLevel(0);
     }
 
     public virtual void Main()

@@ -15,23 +15,22 @@ public class RPSButton : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseUp()
 	{
-		var True = true;
-		if (ButtonActive == True) 
+		if (ButtonActive) 
 		{
-			if (Rock == True)
+			if (Rock)
 			{
 				((PlayRPS)this.GameManager.GetComponent(typeof(PlayRPS))).RPSChoosen.playrock = true;
 				((PlayRPS)this.GameManager.GetComponent(typeof(PlayRPS))).DeactivateRPSBut();
 				ButtonActive = false;
 			}
 			
-			else if(Paper == True)
+			else if(Paper)
 			{
 				((PlayRPS)this.GameManager.GetComponent(typeof(PlayRPS))).RPSChoosen.playpaper = true;
 				((PlayRPS)this.GameManager.GetComponent(typeof(PlayRPS))).DeactivateRPSBut();
 				ButtonActive = false;
 			}
-			else if(Scissor == True)
+			else if(Scissor)
 			{
 				((PlayRPS)this.GameManager.GetComponent(typeof(PlayRPS))).RPSChoosen.playscissor = true;
 				((PlayRPS)this.GameManager.GetComponent(typeof(PlayRPS))).DeactivateRPSBut();

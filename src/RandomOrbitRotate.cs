@@ -9,9 +9,8 @@ public class RandomOrbitRotate : MonoBehaviour {
 		RandomizeNow = true;
 	}
 	public virtual void RotateNow () {
-		bool Yes = true;
 		// Random.Range on ints excludes the maximum, so side falls in -60..59 and up in -10..49.
-		if (RandomizeNow == Yes){
+		if (RandomizeNow){
 			(OrbitCam.GetComponent(typeof(OrbitCamera)) as OrbitCamera).RotateSpeed = 1;
 			(OrbitCam.GetComponent(typeof(OrbitCamera)) as OrbitCamera).cameraRotSide = Random.Range (-60,60);
 			(OrbitCam.GetComponent(typeof(OrbitCamera)) as OrbitCamera).cameraRotUp = Random.Range (-10,50);

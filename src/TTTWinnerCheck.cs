@@ -19,10 +19,9 @@ public class TTTWinnerCheck : MonoBehaviour
 	/// </summary>
 	public virtual void CheckDraw()
 	{
-		bool a = true;
-		if (PlayerMoveStep.UsedMove.A1Button == a && PlayerMoveStep.UsedMove.A2Button == a && PlayerMoveStep.UsedMove.A3Button == a &&
-		    PlayerMoveStep.UsedMove.B1Button == a && PlayerMoveStep.UsedMove.B2Button == a && PlayerMoveStep.UsedMove.B3Button == a &&
-		    PlayerMoveStep.UsedMove.C1Button == a && PlayerMoveStep.UsedMove.C2Button == a && PlayerMoveStep.UsedMove.C3Button == a)
+		if (PlayerMoveStep.UsedMove.A1Button && PlayerMoveStep.UsedMove.A2Button && PlayerMoveStep.UsedMove.A3Button &&
+		    PlayerMoveStep.UsedMove.B1Button && PlayerMoveStep.UsedMove.B2Button && PlayerMoveStep.UsedMove.B3Button &&
+		    PlayerMoveStep.UsedMove.C1Button && PlayerMoveStep.UsedMove.C2Button && PlayerMoveStep.UsedMove.C3Button)
 		{
 			Draw();
 		}
@@ -30,12 +29,11 @@ public class TTTWinnerCheck : MonoBehaviour
 
 	public virtual void CheckPlayerWinning()
 	{
-		bool a = true;
 		// The else-chain stops at the first completed line. If one move completes two lines, only
 		// one strip is shown and the result fires once. Strip indices: 0-2 are A1-B1-C1, A2-B2-C2
 		// and A3-B3-C3; 3-5 are rows A, B and C; 6 is A3-B2-C1; 7 is A1-B2-C3. WinnerStrip
 		// therefore needs at least 8 entries.
-		if (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.A2Button == a && PlayerMoveStep.PlayerMove.A3Button == a)
+		if (PlayerMoveStep.PlayerMove.A1Button && PlayerMoveStep.PlayerMove.A2Button && PlayerMoveStep.PlayerMove.A3Button)
 		{
 			WinnerStrip[3].SetActive(true);
 			GladosTTTAI.PlayerIsTheWinner();
@@ -43,7 +41,7 @@ public class TTTWinnerCheck : MonoBehaviour
 		}
 		else
 		{
-			if (PlayerMoveStep.PlayerMove.B1Button == a && PlayerMoveStep.PlayerMove.B2Button == a && PlayerMoveStep.PlayerMove.B3Button == a)
+			if (PlayerMoveStep.PlayerMove.B1Button && PlayerMoveStep.PlayerMove.B2Button && PlayerMoveStep.PlayerMove.B3Button)
 			{
 				WinnerStrip[4].SetActive(true);
 				GladosTTTAI.PlayerIsTheWinner();
@@ -51,7 +49,7 @@ public class TTTWinnerCheck : MonoBehaviour
 			}
 			else
 			{
-				if (PlayerMoveStep.PlayerMove.C1Button == a && PlayerMoveStep.PlayerMove.C2Button == a && PlayerMoveStep.PlayerMove.C3Button == a)
+				if (PlayerMoveStep.PlayerMove.C1Button && PlayerMoveStep.PlayerMove.C2Button && PlayerMoveStep.PlayerMove.C3Button)
 				{
 					WinnerStrip[5].SetActive(true);
 					GladosTTTAI.PlayerIsTheWinner();
@@ -59,7 +57,7 @@ public class TTTWinnerCheck : MonoBehaviour
 				}
 				else
 				{
-					if (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.B2Button == a && PlayerMoveStep.PlayerMove.C3Button == a)
+					if (PlayerMoveStep.PlayerMove.A1Button && PlayerMoveStep.PlayerMove.B2Button && PlayerMoveStep.PlayerMove.C3Button)
 					{
 						WinnerStrip[7].SetActive(true);
 						GladosTTTAI.PlayerIsTheWinner();
@@ -67,7 +65,7 @@ public class TTTWinnerCheck : MonoBehaviour
 					}
 					else
 					{
-						if (PlayerMoveStep.PlayerMove.A3Button == a && PlayerMoveStep.PlayerMove.B2Button == a && PlayerMoveStep.PlayerMove.C1Button == a)
+						if (PlayerMoveStep.PlayerMove.A3Button && PlayerMoveStep.PlayerMove.B2Button && PlayerMoveStep.PlayerMove.C1Button)
 						{
 							WinnerStrip[6].SetActive(true);
 							GladosTTTAI.PlayerIsTheWinner();
@@ -75,7 +73,7 @@ public class TTTWinnerCheck : MonoBehaviour
 						}
 						else
 						{
-							if (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.B1Button == a && PlayerMoveStep.PlayerMove.C1Button == a)
+							if (PlayerMoveStep.PlayerMove.A1Button && PlayerMoveStep.PlayerMove.B1Button && PlayerMoveStep.PlayerMove.C1Button)
 							{
 								WinnerStrip[0].SetActive(true);
 								GladosTTTAI.PlayerIsTheWinner();
@@ -83,7 +81,7 @@ public class TTTWinnerCheck : MonoBehaviour
 							}
 							else
 							{
-								if (PlayerMoveStep.PlayerMove.A2Button == a && PlayerMoveStep.PlayerMove.B2Button == a && PlayerMoveStep.PlayerMove.C2Button == a)
+								if (PlayerMoveStep.PlayerMove.A2Button && PlayerMoveStep.PlayerMove.B2Button && PlayerMoveStep.PlayerMove.C2Button)
 								{
 									WinnerStrip[1].SetActive(true);
 									GladosTTTAI.PlayerIsTheWinner();
@@ -91,7 +89,7 @@ public class TTTWinnerCheck : MonoBehaviour
 								}
 								else
 								{
-									if (PlayerMoveStep.PlayerMove.A3Button == a && PlayerMoveStep.PlayerMove.B3Button == a && PlayerMoveStep.PlayerMove.C3Button == a)
+									if (PlayerMoveStep.PlayerMove.A3Button && PlayerMoveStep.PlayerMove.B3Button && PlayerMoveStep.PlayerMove.C3Button)
 									{
 										WinnerStrip[2].SetActive(true);
 										GladosTTTAI.PlayerIsTheWinner();
@@ -108,9 +106,8 @@ public class TTTWinnerCheck : MonoBehaviour
 
 	public virtual void CheckGladosWinning()
 	{
-		bool a = true;
 		// Same line order and strip indices as CheckPlayerWinning, but it reads Glados's marks.
-		if (GladosTTTAI.GladosMove.A1Button == a && GladosTTTAI.GladosMove.A2Button == a && GladosTTTAI.GladosMove.A3Button == a)
+		if (GladosTTTAI.GladosMove.A1Button && GladosTTTAI.GladosMove.A2Button && GladosTTTAI.GladosMove.A3Button)
 		{
 			WinnerStrip[3].SetActive(true);
 			GladosTTTAI.GladosIsTheWinner();
@@ -118,7 +115,7 @@ public class TTTWinnerCheck : MonoBehaviour
 		}
 		else
 		{
-			if (GladosTTTAI.GladosMove.B1Button == a && GladosTTTAI.GladosMove.B2Button == a && GladosTTTAI.GladosMove.B3Button == a)
+			if (GladosTTTAI.GladosMove.B1Button && GladosTTTAI.GladosMove.B2Button && GladosTTTAI.GladosMove.B3Button)
 			{
 				WinnerStrip[4].SetActive(true);
 				GladosTTTAI.GladosIsTheWinner();
@@ -126,7 +123,7 @@ public class TTTWinnerCheck : MonoBehaviour
 			}
 			else
 			{
-				if (GladosTTTAI.GladosMove.C1Button == a && GladosTTTAI.GladosMove.C2Button == a && GladosTTTAI.GladosMove.C3Button == a)
+				if (GladosTTTAI.GladosMove.C1Button && GladosTTTAI.GladosMove.C2Button && GladosTTTAI.GladosMove.C3Button)
 				{
 					WinnerStrip[5].SetActive(true);
 					GladosTTTAI.GladosIsTheWinner();
@@ -134,7 +131,7 @@ public class TTTWinnerCheck : MonoBehaviour
 				}
 				else
 				{
-					if (GladosTTTAI.GladosMove.A1Button == a && GladosTTTAI.GladosMove.B2Button == a && GladosTTTAI.GladosMove.C3Button == a)
+					if (GladosTTTAI.GladosMove.A1Button && GladosTTTAI.GladosMove.B2Button && GladosTTTAI.GladosMove.C3Button)
 					{
 						WinnerStrip[7].SetActive(true);
 						GladosTTTAI.GladosIsTheWinner();
@@ -142,7 +139,7 @@ public class TTTWinnerCheck : MonoBehaviour
 					}
 					else
 					{
-						if (GladosTTTAI.GladosMove.A3Button == a && GladosTTTAI.GladosMove.B2Button == a && GladosTTTAI.GladosMove.C1Button == a)
+						if (GladosTTTAI.GladosMove.A3Button && GladosTTTAI.GladosMove.B2Button && GladosTTTAI.GladosMove.C1Button)
 						{
 							WinnerStrip[6].SetActive(true);
 							GladosTTTAI.GladosIsTheWinner();
@@ -150,7 +147,7 @@ public class TTTWinnerCheck : MonoBehaviour
 						}
 						else
 						{
-							if (GladosTTTAI.GladosMove.A1Button == a && GladosTTTAI.GladosMove.B1Button == a && GladosTTTAI.GladosMove.C1Button == a)
+							if (GladosTTTAI.GladosMove.A1Button && GladosTTTAI.GladosMove.B1Button && GladosTTTAI.GladosMove.C1Button)
 							{
 								WinnerStrip[0].SetActive(true);
 								GladosTTTAI.GladosIsTheWinner();
@@ -158,7 +155,7 @@ public class TTTWinnerCheck : MonoBehaviour
 							}
 							else
 							{
-								if (GladosTTTAI.GladosMove.A2Button == a && GladosTTTAI.GladosMove.B2Button == a && GladosTTTAI.GladosMove.C2Button == a)
+								if (GladosTTTAI.GladosMove.A2Button && GladosTTTAI.GladosMove.B2Button && GladosTTTAI.GladosMove.C2Button)
 								{
 									WinnerStrip[1].SetActive(true);
 									GladosTTTAI.GladosIsTheWinner();
@@ -166,7 +163,7 @@ public class TTTWinnerCheck : MonoBehaviour
 								}
 								else
 								{
-									if (GladosTTTAI.GladosMove.A3Button == a && GladosTTTAI.GladosMove.B3Button == a && GladosTTTAI.GladosMove.C3Button == a)
+									if (GladosTTTAI.GladosMove.A3Button && GladosTTTAI.GladosMove.B3Button && GladosTTTAI.GladosMove.C3Button)
 									{
 										WinnerStrip[2].SetActive(true);
 										GladosTTTAI.GladosIsTheWinner();

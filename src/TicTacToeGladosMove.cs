@@ -376,7 +376,6 @@ TTTWinnerChecking.ExchangeToPlayer ();
 /// of Random.Range excludes its upper bound, so index 2 and index 5 are never chosen here.
 /// </summary>
 public void EffectSystem ( bool win) {
-bool ChoiceWin =true ;
 GameObject SelecteEffectGUI = null;
 if (win == false){
 
@@ -386,7 +385,7 @@ Effect_up_disappear  TriggerTheEffect = SelecteEffectGUI.GetComponent("Effect_up
 TriggerTheEffect.TriggerUp () ;
 }
 
-if (win == ChoiceWin){
+if (win == true){
 
 SelecteEffectGUI = EffectGUI[Random.Range(0,2)];
 SelecteEffectGUI.SetActive(true) ;
@@ -915,9 +914,8 @@ OnGame = false ;
 
 
  void Update () {
- bool OngameYes =true ;
 
-if ( OnGame == OngameYes ) {
+if ( OnGame == true ) {
 if (Input.GetKeyDown(KeyCode.Escape))  Application.LoadLevel(0) ;
 
 }
@@ -1105,14 +1103,13 @@ checkwinning = false ;
 /// counts as empty only if neither GladosMove nor UsedMove has it.
 /// </summary>
 public  void CheckWinning () {
-	bool a = true  ;
 
 
 
 
 	// Rows A, B and C first, then the two diagonals, then columns 1, 2 and 3. For example, A1 and
 	// A2 held with A3 free gives GlaStart = 2.
-	if   (GladosMove.A1Button == a && GladosMove.A2Button ==a && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
+	if   (GladosMove.A1Button == true && GladosMove.A2Button ==true && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
 
 	GlaStart = 2;
 	StartCoroutine( Randomizing ())  ;
@@ -1124,7 +1121,7 @@ public  void CheckWinning () {
 
 
 
-	else if   (GladosMove.A1Button == a && GladosMove.A3Button ==a && GladosMove.A2Button ==false &&  PlayerMoveStep.UsedMove.A2Button ==false  ) {
+	else if   (GladosMove.A1Button == true && GladosMove.A3Button ==true && GladosMove.A2Button ==false &&  PlayerMoveStep.UsedMove.A2Button ==false  ) {
 
 	GlaStart = 1;
 	StartCoroutine( Randomizing ())  ;
@@ -1135,7 +1132,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.A2Button == a && GladosMove.A3Button ==a && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
+	else if   (GladosMove.A2Button == true && GladosMove.A3Button ==true && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
 
 	GlaStart = 0;
 	StartCoroutine( Randomizing ())  ;
@@ -1145,7 +1142,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.B1Button == a && GladosMove.B2Button ==a && GladosMove.B3Button ==false &&  PlayerMoveStep.UsedMove.B3Button ==false  ) {
+	else if   (GladosMove.B1Button == true && GladosMove.B2Button ==true && GladosMove.B3Button ==false &&  PlayerMoveStep.UsedMove.B3Button ==false  ) {
 
 	GlaStart = 5;
 	StartCoroutine( Randomizing ())  ;
@@ -1156,7 +1153,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.B1Button == a && GladosMove.B3Button ==a && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
+	else if   (GladosMove.B1Button == true && GladosMove.B3Button ==true && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
 
 	GlaStart = 4;
 	StartCoroutine( Randomizing ())  ;
@@ -1166,7 +1163,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.B2Button == a && GladosMove.B3Button ==a && GladosMove.B1Button ==false &&  PlayerMoveStep.UsedMove.B1Button ==false  ) {
+	else if   (GladosMove.B2Button == true && GladosMove.B3Button ==true && GladosMove.B1Button ==false &&  PlayerMoveStep.UsedMove.B1Button ==false  ) {
 
 	GlaStart = 3;
 	StartCoroutine( Randomizing ())  ;
@@ -1176,7 +1173,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.C1Button == a && GladosMove.C2Button ==a && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
+	else if   (GladosMove.C1Button == true && GladosMove.C2Button ==true && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
 
 	GlaStart = 8;
 	StartCoroutine( Randomizing ())  ;
@@ -1187,7 +1184,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.C1Button == a && GladosMove.C3Button ==a && GladosMove.C2Button ==false &&  PlayerMoveStep.UsedMove.C2Button ==false  ) {
+	else if   (GladosMove.C1Button == true && GladosMove.C3Button ==true && GladosMove.C2Button ==false &&  PlayerMoveStep.UsedMove.C2Button ==false  ) {
 
 	GlaStart = 7;
 	StartCoroutine( Randomizing ())  ;
@@ -1197,7 +1194,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.C2Button == a && GladosMove.C3Button ==a && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
+	else if   (GladosMove.C2Button == true && GladosMove.C3Button ==true && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
 
 	GlaStart = 6;
 	StartCoroutine( Randomizing ())  ;
@@ -1208,7 +1205,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.A1Button == a && GladosMove.B2Button ==a && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
+	else if   (GladosMove.A1Button == true && GladosMove.B2Button ==true && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
 
 	GlaStart = 8;
 	StartCoroutine( Randomizing ())  ;
@@ -1219,7 +1216,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.A1Button == a && GladosMove.C3Button ==a && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
+	else if   (GladosMove.A1Button == true && GladosMove.C3Button ==true && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
 
 	GlaStart = 4;
 	StartCoroutine( Randomizing ())  ;
@@ -1229,7 +1226,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.B2Button == a && GladosMove.C3Button ==a && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
+	else if   (GladosMove.B2Button == true && GladosMove.C3Button ==true && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
 
 	GlaStart = 0;
 	StartCoroutine( Randomizing ())  ;
@@ -1239,7 +1236,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.A3Button == a && GladosMove.B2Button ==a && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
+	else if   (GladosMove.A3Button == true && GladosMove.B2Button ==true && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
 
 	GlaStart = 6;
 	StartCoroutine( Randomizing ())  ;
@@ -1250,7 +1247,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.A3Button == a && GladosMove.C1Button ==a && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
+	else if   (GladosMove.A3Button == true && GladosMove.C1Button ==true && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
 
 	GlaStart = 4;
 	StartCoroutine( Randomizing ())  ;
@@ -1260,7 +1257,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.B2Button == a && GladosMove.C1Button ==a && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
+	else if   (GladosMove.B2Button == true && GladosMove.C1Button ==true && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
 
 	GlaStart = 2;
 	StartCoroutine( Randomizing ())  ;
@@ -1272,7 +1269,7 @@ public  void CheckWinning () {
 
 
 
-		else if   (GladosMove.A1Button == a && GladosMove.B1Button ==a && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
+		else if   (GladosMove.A1Button == true && GladosMove.B1Button ==true && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
 
 	GlaStart = 6;
 	StartCoroutine( Randomizing ())  ;
@@ -1283,7 +1280,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.A1Button == a && GladosMove.C1Button ==a && GladosMove.B1Button ==false &&  PlayerMoveStep.UsedMove.B1Button ==false  ) {
+	else if   (GladosMove.A1Button == true && GladosMove.C1Button ==true && GladosMove.B1Button ==false &&  PlayerMoveStep.UsedMove.B1Button ==false  ) {
 
 	GlaStart = 3;
 	StartCoroutine( Randomizing ())  ;
@@ -1293,7 +1290,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.B1Button == a && GladosMove.C1Button ==a && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
+	else if   (GladosMove.B1Button == true && GladosMove.C1Button ==true && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
 
 	GlaStart = 0;
 	StartCoroutine( Randomizing ())  ;
@@ -1303,7 +1300,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.A2Button == a && GladosMove.B2Button ==a && GladosMove.C2Button ==false &&  PlayerMoveStep.UsedMove.C2Button ==false  ) {
+	else if   (GladosMove.A2Button == true && GladosMove.B2Button ==true && GladosMove.C2Button ==false &&  PlayerMoveStep.UsedMove.C2Button ==false  ) {
 
 	GlaStart = 7;
 	StartCoroutine( Randomizing ())  ;
@@ -1314,7 +1311,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.A2Button == a && GladosMove.C2Button ==a && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
+	else if   (GladosMove.A2Button == true && GladosMove.C2Button ==true && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
 
 	GlaStart = 4;
 	StartCoroutine( Randomizing ())  ;
@@ -1324,7 +1321,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.B2Button == a && GladosMove.C2Button ==a && GladosMove.A2Button ==false &&  PlayerMoveStep.UsedMove.A2Button ==false  ) {
+	else if   (GladosMove.B2Button == true && GladosMove.C2Button ==true && GladosMove.A2Button ==false &&  PlayerMoveStep.UsedMove.A2Button ==false  ) {
 
 	GlaStart = 1;
 	StartCoroutine( Randomizing ())  ;
@@ -1334,7 +1331,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.A3Button == a && GladosMove.B3Button ==a && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
+	else if   (GladosMove.A3Button == true && GladosMove.B3Button ==true && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
 
 	GlaStart = 8;
 	StartCoroutine( Randomizing ())  ;
@@ -1345,7 +1342,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (GladosMove.A3Button == a && GladosMove.C3Button ==a && GladosMove.B3Button ==false &&  PlayerMoveStep.UsedMove.B3Button ==false  ) {
+	else if   (GladosMove.A3Button == true && GladosMove.C3Button ==true && GladosMove.B3Button ==false &&  PlayerMoveStep.UsedMove.B3Button ==false  ) {
 
 	GlaStart = 5;
 	StartCoroutine( Randomizing ())  ;
@@ -1355,7 +1352,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (GladosMove.B3Button == a && GladosMove.C3Button ==a && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
+	else if   (GladosMove.B3Button == true && GladosMove.C3Button ==true && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
 
 	GlaStart = 2;
 	StartCoroutine( Randomizing ())  ;
@@ -1381,7 +1378,7 @@ public  void CheckWinning () {
 
 
 
-	else if   (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.A2Button ==a && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A1Button == true && PlayerMoveStep.PlayerMove.A2Button ==true && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
 
 	GlaStart = 2;
 	StartCoroutine( Randomizing ())  ;
@@ -1393,7 +1390,7 @@ public  void CheckWinning () {
 
 
 
-	else if   (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.A3Button ==a && GladosMove.A2Button ==false &&  PlayerMoveStep.UsedMove.A2Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A1Button == true && PlayerMoveStep.PlayerMove.A3Button ==true && GladosMove.A2Button ==false &&  PlayerMoveStep.UsedMove.A2Button ==false  ) {
 
 	GlaStart = 1;
 	StartCoroutine( Randomizing ())  ;
@@ -1404,7 +1401,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.A2Button == a && PlayerMoveStep.PlayerMove.A3Button ==a && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A2Button == true && PlayerMoveStep.PlayerMove.A3Button ==true && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
 
 	GlaStart = 0;
 	StartCoroutine( Randomizing ())  ;
@@ -1414,7 +1411,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.B1Button == a && PlayerMoveStep.PlayerMove.B2Button ==a && GladosMove.B3Button ==false &&  PlayerMoveStep.UsedMove.B3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.B1Button == true && PlayerMoveStep.PlayerMove.B2Button ==true && GladosMove.B3Button ==false &&  PlayerMoveStep.UsedMove.B3Button ==false  ) {
 
 	GlaStart = 5;
 	StartCoroutine( Randomizing ())  ;
@@ -1425,7 +1422,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.B1Button == a && PlayerMoveStep.PlayerMove.B3Button ==a && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.B1Button == true && PlayerMoveStep.PlayerMove.B3Button ==true && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
 
 	GlaStart = 4;
 	StartCoroutine( Randomizing ())  ;
@@ -1435,7 +1432,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.B2Button == a && PlayerMoveStep.PlayerMove.B3Button ==a && GladosMove.B1Button ==false &&  PlayerMoveStep.UsedMove.B1Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.B2Button == true && PlayerMoveStep.PlayerMove.B3Button ==true && GladosMove.B1Button ==false &&  PlayerMoveStep.UsedMove.B1Button ==false  ) {
 
 	GlaStart = 3;
 	StartCoroutine( Randomizing ())  ;
@@ -1445,7 +1442,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.C1Button == a && PlayerMoveStep.PlayerMove.C2Button ==a && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.C1Button == true && PlayerMoveStep.PlayerMove.C2Button ==true && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
 
 	GlaStart = 8;
 	StartCoroutine( Randomizing ())  ;
@@ -1456,7 +1453,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.C1Button == a && PlayerMoveStep.PlayerMove.C3Button ==a && GladosMove.C2Button ==false &&  PlayerMoveStep.UsedMove.C2Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.C1Button == true && PlayerMoveStep.PlayerMove.C3Button ==true && GladosMove.C2Button ==false &&  PlayerMoveStep.UsedMove.C2Button ==false  ) {
 
 	GlaStart = 7;
 	StartCoroutine( Randomizing ())  ;
@@ -1466,7 +1463,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.C2Button == a && PlayerMoveStep.PlayerMove.C3Button ==a && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.C2Button == true && PlayerMoveStep.PlayerMove.C3Button ==true && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
 
 	GlaStart = 6;
 	StartCoroutine( Randomizing ())  ;
@@ -1477,7 +1474,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.B2Button ==a && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A1Button == true && PlayerMoveStep.PlayerMove.B2Button ==true && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
 
 	GlaStart = 8;
 	StartCoroutine( Randomizing ())  ;
@@ -1488,7 +1485,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.C3Button ==a && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A1Button == true && PlayerMoveStep.PlayerMove.C3Button ==true && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
 
 	GlaStart = 4;
 	StartCoroutine( Randomizing ())  ;
@@ -1498,7 +1495,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.B2Button == a && PlayerMoveStep.PlayerMove.C3Button ==a && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.B2Button == true && PlayerMoveStep.PlayerMove.C3Button ==true && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
 
 	GlaStart = 0;
 	StartCoroutine( Randomizing ())  ;
@@ -1508,7 +1505,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.A3Button == a && PlayerMoveStep.PlayerMove.B2Button ==a && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A3Button == true && PlayerMoveStep.PlayerMove.B2Button ==true && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
 
 	GlaStart = 6;
 	StartCoroutine(Randomizing ())  ;
@@ -1519,7 +1516,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.A3Button == a && PlayerMoveStep.PlayerMove.C1Button ==a && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A3Button == true && PlayerMoveStep.PlayerMove.C1Button ==true && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
 
 	GlaStart = 4;
 	StartCoroutine( Randomizing ())  ;
@@ -1529,7 +1526,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.B2Button == a && PlayerMoveStep.PlayerMove.C1Button ==a && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.B2Button == true && PlayerMoveStep.PlayerMove.C1Button ==true && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
 
 	GlaStart = 2;
 	StartCoroutine( Randomizing ())  ;
@@ -1541,7 +1538,7 @@ public  void CheckWinning () {
 
 
 
-		else if   (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.B1Button ==a && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
+		else if   (PlayerMoveStep.PlayerMove.A1Button == true && PlayerMoveStep.PlayerMove.B1Button ==true && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false  ) {
 
 	GlaStart = 6;
 	StartCoroutine( Randomizing ())  ;
@@ -1552,7 +1549,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.A1Button == a && PlayerMoveStep.PlayerMove.C1Button ==a && GladosMove.B1Button ==false &&  PlayerMoveStep.UsedMove.B1Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A1Button == true && PlayerMoveStep.PlayerMove.C1Button ==true && GladosMove.B1Button ==false &&  PlayerMoveStep.UsedMove.B1Button ==false  ) {
 
 	GlaStart = 3;
 	StartCoroutine( Randomizing ())  ;
@@ -1562,7 +1559,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.B1Button == a && PlayerMoveStep.PlayerMove.C1Button ==a && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.B1Button == true && PlayerMoveStep.PlayerMove.C1Button ==true && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
 
 	GlaStart = 0;
 	StartCoroutine( Randomizing ())  ;
@@ -1572,7 +1569,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.A2Button == a && PlayerMoveStep.PlayerMove.B2Button ==a && GladosMove.C2Button ==false &&  PlayerMoveStep.UsedMove.C2Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A2Button == true && PlayerMoveStep.PlayerMove.B2Button ==true && GladosMove.C2Button ==false &&  PlayerMoveStep.UsedMove.C2Button ==false  ) {
 
 	GlaStart = 7;
 	StartCoroutine( Randomizing ())  ;
@@ -1583,7 +1580,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.A2Button == a && PlayerMoveStep.PlayerMove.C2Button ==a && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A2Button == true && PlayerMoveStep.PlayerMove.C2Button ==true && GladosMove.B2Button ==false &&  PlayerMoveStep.UsedMove.B2Button ==false  ) {
 
 	GlaStart = 4;
 	StartCoroutine( Randomizing ())  ;
@@ -1593,7 +1590,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.B2Button == a && PlayerMoveStep.PlayerMove.C2Button ==a && GladosMove.A2Button ==false &&  PlayerMoveStep.UsedMove.A2Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.B2Button == true && PlayerMoveStep.PlayerMove.C2Button ==true && GladosMove.A2Button ==false &&  PlayerMoveStep.UsedMove.A2Button ==false  ) {
 
 	GlaStart = 1;
 	StartCoroutine( Randomizing ())  ;
@@ -1603,7 +1600,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.A3Button == a && PlayerMoveStep.PlayerMove.B3Button ==a && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A3Button == true && PlayerMoveStep.PlayerMove.B3Button ==true && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
 
 	GlaStart = 8;
 	StartCoroutine( Randomizing ())  ;
@@ -1614,7 +1611,7 @@ public  void CheckWinning () {
 	}
 
 
-	else if   (PlayerMoveStep.PlayerMove.A3Button == a && PlayerMoveStep.PlayerMove.C3Button ==a && GladosMove.B3Button ==false &&  PlayerMoveStep.UsedMove.B3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A3Button == true && PlayerMoveStep.PlayerMove.C3Button ==true && GladosMove.B3Button ==false &&  PlayerMoveStep.UsedMove.B3Button ==false  ) {
 
 	GlaStart = 5;
 	StartCoroutine( Randomizing ())  ;
@@ -1624,7 +1621,7 @@ public  void CheckWinning () {
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.B3Button == a && PlayerMoveStep.PlayerMove.C3Button ==a && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.B3Button == true && PlayerMoveStep.PlayerMove.C3Button ==true && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false  ) {
 
 	GlaStart = 2;
 	StartCoroutine( Randomizing ())  ;
@@ -1656,8 +1653,7 @@ int myRandomIndex  = 0;
 /// one cell when it runs.
 /// </summary>
 public void Round2G () {
-bool y = true ;
-if (PlayerMoveStep.UsedMove.A1Button ==y ) {
+if (PlayerMoveStep.UsedMove.A1Button ==true ) {
  
 choices = new int[]  {1,2,3,4,5,6,7,8};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1667,7 +1663,7 @@ GlaStart = choices[myRandomIndex];
 
 }
 
-if (PlayerMoveStep.UsedMove.A2Button ==y ) {
+if (PlayerMoveStep.UsedMove.A2Button ==true ) {
  
 choices = new int[]  {0,2,3,4,5,6,7,8};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1677,7 +1673,7 @@ GlaStart = choices[myRandomIndex];
 
 }
 
-if (PlayerMoveStep.UsedMove.A3Button ==y ) {
+if (PlayerMoveStep.UsedMove.A3Button ==true ) {
  
 choices = new int[]  {0,1,3,4,5,6,7,8};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1687,7 +1683,7 @@ GlaStart = choices[myRandomIndex];
 
 }
 
-if (PlayerMoveStep.UsedMove.B1Button ==y ) {
+if (PlayerMoveStep.UsedMove.B1Button ==true ) {
  
 choices = new int[]  {0,1,2,4,5,6,7,8};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1697,7 +1693,7 @@ GlaStart = choices[myRandomIndex];
 
 }
 
-if (PlayerMoveStep.UsedMove.B2Button ==y ) {
+if (PlayerMoveStep.UsedMove.B2Button ==true ) {
  
 choices = new int[]  {0,1,2,3,5,6,7,8};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1707,7 +1703,7 @@ GlaStart = choices[myRandomIndex];
 
 }
 
-if (PlayerMoveStep.UsedMove.B3Button ==y ) {
+if (PlayerMoveStep.UsedMove.B3Button ==true ) {
  
 choices = new int[]  {0,1,2,3,4,6,7,8};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1717,7 +1713,7 @@ GlaStart = choices[myRandomIndex];
 
 }
 
-if (PlayerMoveStep.UsedMove.C1Button ==y ) {
+if (PlayerMoveStep.UsedMove.C1Button ==true ) {
  
 choices = new int[]  {0,1,2,3,4,5,7,8};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1727,7 +1723,7 @@ GlaStart = choices[myRandomIndex];
 
 }
 
-if (PlayerMoveStep.UsedMove.C2Button ==y ) {
+if (PlayerMoveStep.UsedMove.C2Button ==true ) {
  
 choices = new int[]  {0,1,2,3,4,5,6,8};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1737,7 +1733,7 @@ GlaStart = choices[myRandomIndex];
 
 }
 
-if (PlayerMoveStep.UsedMove.C3Button ==y ) {
+if (PlayerMoveStep.UsedMove.C3Button ==true ) {
  
 choices = new int[]  {0,1,2,3,4,5,6,7};
 myRandomIndex = Random.Range(0, choices.Length);
@@ -1756,7 +1752,6 @@ GlaStart = choices[myRandomIndex];
 /// branch runs. If all cells are taken, none does and no move is started.
 /// </summary>
 public void Round3G ()  {
-bool y = true ;
 
 	// The centre is free when it is not in UsedMove, which holds both sides' moves.
 	if (!PlayerMoveStep.UsedMove.B2Button  ) {
@@ -1768,7 +1763,7 @@ bool y = true ;
 
 	
 
-	else if   (PlayerMoveStep.PlayerMove.A1Button == y  && GladosMove.B2Button == y && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
+	else if   (PlayerMoveStep.PlayerMove.A1Button == true  && GladosMove.B2Button == true && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
 
 	GlaStart = 8;
 	StartCoroutine( Randomizing ())  ;
@@ -1779,7 +1774,7 @@ bool y = true ;
 
 
 
-		else if   (GladosMove.A1Button ==y  && PlayerMoveStep.PlayerMove.B2Button == y && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
+		else if   (GladosMove.A1Button ==true  && PlayerMoveStep.PlayerMove.B2Button == true && GladosMove.C3Button ==false &&  PlayerMoveStep.UsedMove.C3Button ==false  ) {
 
 	GlaStart = 8;
 	StartCoroutine( Randomizing ())  ;
@@ -1788,7 +1783,7 @@ bool y = true ;
 	
 	}
 
-		else if   (PlayerMoveStep.PlayerMove.C3Button ==y  && GladosMove.B2Button == y && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
+		else if   (PlayerMoveStep.PlayerMove.C3Button ==true  && GladosMove.B2Button == true && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
 
 	GlaStart = 0;
 	StartCoroutine( Randomizing ())  ;
@@ -1799,7 +1794,7 @@ bool y = true ;
 
 
 
-		else if   (GladosMove.C3Button ==y  && PlayerMoveStep.PlayerMove.B2Button == y && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
+		else if   (GladosMove.C3Button ==true  && PlayerMoveStep.PlayerMove.B2Button == true && GladosMove.A1Button ==false &&  PlayerMoveStep.UsedMove.A1Button ==false  ) {
 
 	GlaStart = 0;
 	StartCoroutine( Randomizing ())  ;
@@ -1808,7 +1803,7 @@ bool y = true ;
 	
 	}
 
-		else if   (PlayerMoveStep.PlayerMove.A3Button == y  && GladosMove.B2Button == y   && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false ) {
+		else if   (PlayerMoveStep.PlayerMove.A3Button == true  && GladosMove.B2Button == true   && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false ) {
 
 	GlaStart = 6;
 	StartCoroutine( Randomizing ())  ;
@@ -1819,7 +1814,7 @@ bool y = true ;
 
 
 
-		else if   (GladosMove.A3Button ==y  && PlayerMoveStep.PlayerMove.B2Button == y && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false ) {
+		else if   (GladosMove.A3Button ==true  && PlayerMoveStep.PlayerMove.B2Button == true && GladosMove.C1Button ==false &&  PlayerMoveStep.UsedMove.C1Button ==false ) {
 
 	GlaStart = 6;
 	StartCoroutine( Randomizing ())  ;
@@ -1828,7 +1823,7 @@ bool y = true ;
 	
 	}
 
-	else if   (PlayerMoveStep.PlayerMove.C1Button ==y  && GladosMove.B2Button == y && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false ) {
+	else if   (PlayerMoveStep.PlayerMove.C1Button ==true  && GladosMove.B2Button == true && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false ) {
 
 	GlaStart = 2;
 	StartCoroutine( Randomizing ())  ;
@@ -1839,7 +1834,7 @@ bool y = true ;
 
 
 
-		else if   (GladosMove.C1Button ==y  && PlayerMoveStep.PlayerMove.B2Button == y && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false ) {
+		else if   (GladosMove.C1Button ==true  && PlayerMoveStep.PlayerMove.B2Button == true && GladosMove.A3Button ==false &&  PlayerMoveStep.UsedMove.A3Button ==false ) {
 
 	GlaStart = 2;
 	StartCoroutine( Randomizing ())  ;
@@ -1924,7 +1919,6 @@ bool y = true ;
 /// must be set, because CheckWinning and Round3G read GladosMove and UsedMove.
 /// </summary>
 public IEnumerator Randomizing () {
-bool x = true  ;
 // If GlaStart is not 0 to 8, no cell is claimed, but the speech, Round increment and checks below
 // still run.
 yield return new WaitForSeconds (0.5f);
@@ -1936,10 +1930,10 @@ if (GlaStart == 0) {
  NekomimiGlados.animation["Guessing_A1"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_A1",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_A1"].length);
-GladosButton.IconStatus.A1Button = x  ;
+GladosButton.IconStatus.A1Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.A1Button = x ;
-PlayerMoveStep.UsedMove.A1Button = x;
+GladosMove.A1Button = true ;
+PlayerMoveStep.UsedMove.A1Button = true;
 PlayerButton[0].DisableMe () ;
 
 
@@ -1949,20 +1943,20 @@ else if (GlaStart == 2 ) {
  NekomimiGlados.animation["Guessing_A3"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_A3",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_A3"].length);
-GladosButton.IconStatus.A3Button = x  ;
+GladosButton.IconStatus.A3Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.A3Button = x ;
-PlayerMoveStep.UsedMove.A3Button = x;
+GladosMove.A3Button = true ;
+PlayerMoveStep.UsedMove.A3Button = true;
 PlayerButton[2].DisableMe () ;
 }
 else if (GlaStart == 6 ) {
  NekomimiGlados.animation["Guessing_C1"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_C1",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_C1"].length);
-GladosButton.IconStatus.C1Button = x  ;
+GladosButton.IconStatus.C1Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.C1Button = x ;
-PlayerMoveStep.UsedMove.C1Button = x;
+GladosMove.C1Button = true ;
+PlayerMoveStep.UsedMove.C1Button = true;
 PlayerButton[6].DisableMe () ;
 }
 
@@ -1970,10 +1964,10 @@ else if (GlaStart == 8 ) {
  NekomimiGlados.animation["Guessing_C3"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_C3",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_C3"].length);
-GladosButton.IconStatus.C3Button = x  ;
+GladosButton.IconStatus.C3Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.C3Button = x ;
-PlayerMoveStep.UsedMove.C3Button = x;
+GladosMove.C3Button = true ;
+PlayerMoveStep.UsedMove.C3Button = true;
 PlayerButton[8].DisableMe () ;
 }
 
@@ -1982,10 +1976,10 @@ else if (GlaStart == 1 ) {
 NekomimiGlados.animation["Guessing_A2"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_A2",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_A2"].length);
-GladosButton.IconStatus.A2Button = x  ;
+GladosButton.IconStatus.A2Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.A2Button = x ;
-PlayerMoveStep.UsedMove.A2Button = x;
+GladosMove.A2Button = true ;
+PlayerMoveStep.UsedMove.A2Button = true;
 PlayerButton[1].DisableMe () ;
 }
 
@@ -1993,10 +1987,10 @@ else if (GlaStart == 3 ) {
  NekomimiGlados.animation["Guessing_B1"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_B1",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_B1"].length);
-GladosButton.IconStatus.B1Button = x  ;
+GladosButton.IconStatus.B1Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.B1Button = x ;
-PlayerMoveStep.UsedMove.B1Button = x;
+GladosMove.B1Button = true ;
+PlayerMoveStep.UsedMove.B1Button = true;
 PlayerButton[3].DisableMe () ;
 }
 
@@ -2004,20 +1998,20 @@ else if (GlaStart == 5 ) {
  NekomimiGlados.animation["Guessing_B3"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_B3",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_B3"].length);
-GladosButton.IconStatus.B3Button = x  ;
+GladosButton.IconStatus.B3Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.B3Button = x ;
-PlayerMoveStep.UsedMove.B3Button = x;
+GladosMove.B3Button = true ;
+PlayerMoveStep.UsedMove.B3Button = true;
 PlayerButton[5].DisableMe () ;
 }
 else if (GlaStart == 7 ) {
  NekomimiGlados.animation["Guessing_C2"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_C2",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_C2"].length);
-GladosButton.IconStatus.C2Button = x  ;
+GladosButton.IconStatus.C2Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.C2Button = x ;
-PlayerMoveStep.UsedMove.C2Button = x;
+GladosMove.C2Button = true ;
+PlayerMoveStep.UsedMove.C2Button = true;
 PlayerButton[7].DisableMe () ;
 }
 
@@ -2025,10 +2019,10 @@ else if (GlaStart == 4 ) {
  NekomimiGlados.animation["Guessing_B2"].wrapMode = WrapMode.ClampForever ;
  NekomimiGlados.animation.CrossFade("Guessing_B2",1f);
 yield return new WaitForSeconds (NekomimiGlados.animation["Guessing_B2"].length);
-GladosButton.IconStatus.B2Button = x  ;
+GladosButton.IconStatus.B2Button = true  ;
 GladosButton.LiteUpButton() ;
-GladosMove.B2Button = x ;
-PlayerMoveStep.UsedMove.B2Button = x;
+GladosMove.B2Button = true ;
+PlayerMoveStep.UsedMove.B2Button = true;
 PlayerButton[4].DisableMe () ;
 }
 
@@ -2046,16 +2040,14 @@ yield return new WaitForSeconds (1);
 // runs only if she has not won.
 TTTWinnerChecking.CheckGladosWinning() ;
 
-		if (NotGladosWinning == x  )
+		if (NotGladosWinning == true  )
 			  TTTWinnerChecking.CheckDraw() ;
 	
 Disable_all_Bubble ()	;	
 yield return new WaitForSeconds (0.1f);
 
-		// Only when she has not won are the player's cells handed back. The second assignment
-		// keeps the flag true.
+		// Only when she has not won are the player's cells handed back.
 		if (NotGladosWinning ==true  ) {
-			NotGladosWinning = true;
 
 				// Finds player cells by the "TTTPlayer" tag, so only active ones get the turn
 				// handover.
