@@ -15,8 +15,7 @@ public class MainMenuButtonAnimation : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		UnityEngine.WaitForSeconds hideButton = null;
-		yield return hideButton = new UnityEngine.WaitForSeconds(1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		StartCoroutine_Auto(RunTheEffect());
 	}
 	
@@ -26,25 +25,24 @@ public class MainMenuButtonAnimation : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator RunTheEffect()
 	{
-		UnityEngine.WaitForSeconds pause = null;
 		GameMenu[0].SetActive(true);
 		Music.gladospushbutton();
-		yield return pause = new UnityEngine.WaitForSeconds(0.05f);
+		yield return new UnityEngine.WaitForSeconds(0.05f);
 		GameMenu[1].SetActive(true);
 		Music.gladospushbutton();
-		yield return pause = new UnityEngine.WaitForSeconds(0.05f);
+		yield return new UnityEngine.WaitForSeconds(0.05f);
 		GameMenu[2].SetActive(true);
 		Music.gladospushbutton();
-		yield return pause = new UnityEngine.WaitForSeconds(0.05f);
+		yield return new UnityEngine.WaitForSeconds(0.05f);
 		GameMenu[3].SetActive(true);
 		Music.gladospushbutton();
-		yield return pause = new UnityEngine.WaitForSeconds(0.05f);
+		yield return new UnityEngine.WaitForSeconds(0.05f);
 		GameMenu[4].SetActive(true);
 		Music.gladospushbutton();
-		yield return pause = new UnityEngine.WaitForSeconds(0.05f);
+		yield return new UnityEngine.WaitForSeconds(0.05f);
 		GameMenu[5].SetActive(true);
 		Music.gladospushbutton();
-		yield return pause = new UnityEngine.WaitForSeconds(0.05f);
+		yield return new UnityEngine.WaitForSeconds(0.05f);
 	}
 	
 	/// <summary>

@@ -35,48 +35,45 @@ public class PlayButtonButton : UnityEngine.MonoBehaviour
 	
 	public virtual IEnumerator Yoyo()
 	{
-		UnityEngine.WaitForSeconds delay2 = null;
 		// Nein flips before the first wait, so a start during the 0.2 s sequence runs the opposite
 		// sequence alongside it.
 		Nein = !Nein;
+		if (Nein) 
 		{
-			if (Nein) 
-			{
-				// Needs three GameButton entries and two MenuButton entries.
-				GameButton[0].SetActive(false);
-				Music.gladospushbutton();
-				yield return delay2 = new UnityEngine.WaitForSeconds(0.05f);
-				GameButton[1].SetActive(false);
-				Music.gladospushbutton();
-				yield return delay2 = new UnityEngine.WaitForSeconds(0.05f);
-				GameButton[2].SetActive(false);
-				Music.gladospushbutton();
-				yield return delay2 = new UnityEngine.WaitForSeconds(0.05f);
-				MenuButton[0].SetActive(true);
-				Music.gladospushbutton();
-				yield return delay2 = new UnityEngine.WaitForSeconds(0.05f);
-				MenuButton[1].SetActive(true);
-				Music.gladospushbutton();
-				OnButton = true;
-			}
-			else 
-			{
-				GameButton[0].SetActive(true);
-				Music.gladospushbutton();
-				yield return delay2 = new UnityEngine.WaitForSeconds(0.05f);
-				GameButton[1].SetActive(true);
-				Music.gladospushbutton();
-				yield return delay2 = new UnityEngine.WaitForSeconds(0.05f);
-				GameButton[2].SetActive(true);
-				Music.gladospushbutton();
-				yield return delay2 = new UnityEngine.WaitForSeconds(0.05f);
-				MenuButton[0].SetActive(false);
-				Music.gladospushbutton();
-				yield return delay2 = new UnityEngine.WaitForSeconds(0.05f);
-				MenuButton[1].SetActive(false);
-				Music.gladospushbutton();
-				OnButton = false;
-			}
+			// Needs three GameButton entries and two MenuButton entries.
+			GameButton[0].SetActive(false);
+			Music.gladospushbutton();
+			yield return new UnityEngine.WaitForSeconds(0.05f);
+			GameButton[1].SetActive(false);
+			Music.gladospushbutton();
+			yield return new UnityEngine.WaitForSeconds(0.05f);
+			GameButton[2].SetActive(false);
+			Music.gladospushbutton();
+			yield return new UnityEngine.WaitForSeconds(0.05f);
+			MenuButton[0].SetActive(true);
+			Music.gladospushbutton();
+			yield return new UnityEngine.WaitForSeconds(0.05f);
+			MenuButton[1].SetActive(true);
+			Music.gladospushbutton();
+			OnButton = true;
+		}
+		else 
+		{
+			GameButton[0].SetActive(true);
+			Music.gladospushbutton();
+			yield return new UnityEngine.WaitForSeconds(0.05f);
+			GameButton[1].SetActive(true);
+			Music.gladospushbutton();
+			yield return new UnityEngine.WaitForSeconds(0.05f);
+			GameButton[2].SetActive(true);
+			Music.gladospushbutton();
+			yield return new UnityEngine.WaitForSeconds(0.05f);
+			MenuButton[0].SetActive(false);
+			Music.gladospushbutton();
+			yield return new UnityEngine.WaitForSeconds(0.05f);
+			MenuButton[1].SetActive(false);
+			Music.gladospushbutton();
+			OnButton = false;
 		}
 		yield break;
 	}
