@@ -72,7 +72,7 @@ public class PlayRPS : MonoBehaviour
     {
         // Random.Range with ints excludes the upper bound, so any entry of Letstart can be picked.
         // If the array is empty, Range(0,0) returns 0 and the index throws.
-        var LookingBubble = DialogueBubble.Letstart[UnityEngine.Random.Range(0,((DialogueBubble.Letstart ?? ((GameObject[]) new GameObject[0])).Length))];
+        var LookingBubble = DialogueBubble.Letstart[UnityEngine.Random.Range(0,DialogueBubble.Letstart.Length)];
         var FacialStartTalk = (FacialMouth)NekomimiGlados.GetComponent(typeof(FacialMouth));
         
         // Each branch compares by reference to a fixed index, so Letstart must hold at least three
@@ -109,14 +109,8 @@ public class PlayRPS : MonoBehaviour
     {
         // Turns off every object tagged "dialogue_gui", whichever phase showed it. Objects that
         // are already inactive are not found by tag, so they are simply skipped.
-        var ALlBubble = GameObject.FindGameObjectsWithTag("dialogue_gui");
-        GameObject Bubble;
-        var asd = 0;
-        var fgh = ALlBubble;
-	    for ( var sdf = ((fgh ?? new GameObject[0]).Length); asd<sdf; asd++) {
-		    Bubble = fgh[asd];
-		    Bubble.SetActive(false);
-	    }
+        var AllBubble = GameObject.FindGameObjectsWithTag("dialogue_gui");
+        foreach (GameObject Bubble in AllBubble) Bubble.SetActive(false);
     }
 
 
@@ -159,26 +153,23 @@ public class PlayRPS : MonoBehaviour
         {
             // Sets alpha to 0.314, the dimmed look used while the buttons do not take input.
             // Fireaway raises it to 0.502 when they go live.
-            var a = 0.314f;
-            var a_ = ((GUITexture) RPSIcon.Rock.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Rock.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Rock.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.314f;
+            ((GUITexture) RPSIcon.Rock.GetComponent(typeof(GUITexture))).color = color;
         }
         RPSIcon.Paper.SetActive(true);
         yield return new WaitForSeconds(0.25f);
         {
-            var a = 0.314f;
-            var a_ = ((GUITexture) RPSIcon.Paper.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Paper.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Paper.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.314f;
+            ((GUITexture) RPSIcon.Paper.GetComponent(typeof(GUITexture))).color = color;
         }
 		RPSIcon.Scissor.SetActive(true);
 		yield return new WaitForSeconds(0.25f);
         {
-            var a = 0.314f;
-            var a_ = ((GUITexture) RPSIcon.Scissor.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Scissor.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Scissor.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.314f;
+            ((GUITexture) RPSIcon.Scissor.GetComponent(typeof(GUITexture))).color = color;
         }
         RPSIcon.ScoreBoard.SetActive(true);
         RPSIcon.GladosScoreText.SetActive(true);
@@ -190,14 +181,14 @@ public class PlayRPS : MonoBehaviour
 
     public virtual void ReadScore()
     {
-        var a = (GUIText) RPSIcon.GladosScoreText.GetComponent(typeof (GUIText));
-        var b = (GUIText) RPSIcon.PlayerScoreText.GetComponent(typeof (GUIText));
-        var c = (GUIText) RPSIcon.RoundNumText.GetComponent(typeof (GUIText));
-        a.guiText.text = GladosScore.ToString();
-        b.guiText.text = PlayerScore.ToString();
+        var GladosScoreText = (GUIText) RPSIcon.GladosScoreText.GetComponent(typeof (GUIText));
+        var PlayerScoreText = (GUIText) RPSIcon.PlayerScoreText.GetComponent(typeof (GUIText));
+        var RoundNumText = (GUIText) RPSIcon.RoundNumText.GetComponent(typeof (GUIText));
+        GladosScoreText.guiText.text = GladosScore.ToString();
+        PlayerScoreText.guiText.text = PlayerScore.ToString();
         // Round shows the number of the round about to be played. It starts at 1 and goes up after
         // each decided round.
-        c.guiText.text = RPSChoosen.Round.ToString();
+        RoundNumText.guiText.text = RPSChoosen.Round.ToString();
     }
 
 
@@ -227,28 +218,25 @@ public class PlayRPS : MonoBehaviour
         ((RPSButton)RPSIcon.Paper.GetComponent(typeof(RPSButton))).ButtonActive = false;
         ((RPSButton)RPSIcon.Scissor.GetComponent(typeof(RPSButton))).ButtonActive = false;
         {
-            var a = 0.314f;
-            var a_ = ((GUITexture) RPSIcon.Rock.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Rock.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Rock.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.314f;
+            ((GUITexture) RPSIcon.Rock.GetComponent(typeof(GUITexture))).color = color;
         }
         {
-            var a = 0.314f;
-            var a_ = ((GUITexture) RPSIcon.Paper.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Paper.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Paper.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.314f;
+            ((GUITexture) RPSIcon.Paper.GetComponent(typeof(GUITexture))).color = color;
         }
         {
-            var a = 0.314f;
-            var a_ = ((GUITexture) RPSIcon.Scissor.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Scissor.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Scissor.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.314f;
+            ((GUITexture) RPSIcon.Scissor.GetComponent(typeof(GUITexture))).color = color;
         }
     }
 
     public virtual void Random_MakingBet()
     {
-        var Thinking = DialogueBubble.Makebet[UnityEngine.Random.Range(0,((DialogueBubble.Makebet ?? ((GameObject[]) new GameObject[0])).Length))];
+        var Thinking = DialogueBubble.Makebet[UnityEngine.Random.Range(0,DialogueBubble.Makebet.Length)];
         var FacialStartTalk = (FacialMouth)NekomimiGlados.GetComponent(typeof(FacialMouth));
 
         // Like the other bubble pickers, this needs Makebet to have at least three entries. The
@@ -287,22 +275,19 @@ public class PlayRPS : MonoBehaviour
         ((RPSButton)RPSIcon.Paper.GetComponent(typeof(RPSButton))).ButtonActive = true;
         ((RPSButton)RPSIcon.Scissor.GetComponent(typeof(RPSButton))).ButtonActive = true;
         {
-            var a = 0.502f;
-            var a_ = ((GUITexture) RPSIcon.Rock.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Rock.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Rock.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.502f;
+            ((GUITexture) RPSIcon.Rock.GetComponent(typeof(GUITexture))).color = color;
         }
         {
-            var a = 0.502f;
-            var a_ = ((GUITexture) RPSIcon.Paper.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Paper.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Paper.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.502f;
+            ((GUITexture) RPSIcon.Paper.GetComponent(typeof(GUITexture))).color = color;
         }
         {
-            var a = 0.502f;
-            var a_ = ((GUITexture) RPSIcon.Scissor.GetComponent(typeof (GUITexture))).color;
-            a_.a = a;
-            ((GUITexture) RPSIcon.Scissor.GetComponent(typeof(GUITexture))).color = a_;
+            var color = ((GUITexture) RPSIcon.Scissor.GetComponent(typeof (GUITexture))).color;
+            color.a = 0.502f;
+            ((GUITexture) RPSIcon.Scissor.GetComponent(typeof(GUITexture))).color = color;
         }
         // The player has a 2 s window to pick, and the flags are read only once, when it ends. A
         // pick made before then leads to the counter attack. Without a pick, she plays a random
@@ -319,15 +304,15 @@ public class PlayRPS : MonoBehaviour
         var Randomhand = new string[3]{"Stone", "Paper", "Scissor"};
         // The strings double as animation clip names and as keys for the
         // gladrock/gladpaper/gladscissor flags. Renaming the clips means changing both places.
-        var neko_randomthing = Randomhand[UnityEngine.Random.Range(0,((Randomhand ?? new string[0]).Length ))];
+        var GladosHand = Randomhand[UnityEngine.Random.Range(0,Randomhand.Length)];
         Random_MakingBet();
-        NekomimiGlados.animation[neko_randomthing].wrapMode = WrapMode.Once;
-        NekomimiGlados.animation.CrossFade(neko_randomthing,0.5f);
-        if(neko_randomthing=="Stone") RPSChoosen.gladrock = true;
-        if(neko_randomthing=="Paper") RPSChoosen.gladpaper = true;
-        if(neko_randomthing=="Scissor") RPSChoosen.gladscissor = true;
+        NekomimiGlados.animation[GladosHand].wrapMode = WrapMode.Once;
+        NekomimiGlados.animation.CrossFade(GladosHand,0.5f);
+        if(GladosHand=="Stone") RPSChoosen.gladrock = true;
+        if(GladosHand=="Paper") RPSChoosen.gladpaper = true;
+        if(GladosHand=="Scissor") RPSChoosen.gladscissor = true;
         // The player flags are read only after 90% of her hand animation.
-        yield return new WaitForSeconds(NekomimiGlados.animation[neko_randomthing].length*0.9f);
+        yield return new WaitForSeconds(NekomimiGlados.animation[GladosHand].length*0.9f);
         Disable_all_Bubble();
         // The outcome checks run in this order on purpose. Each no-pick or tie branch clears all
         // six flags, so none of the win or lose tests below can also fire for the same round.
@@ -418,7 +403,7 @@ public class PlayRPS : MonoBehaviour
     }
     public virtual  void Random_Winning()
     {
-        var WinningBubble = DialogueBubble.Winning[UnityEngine.Random.Range(0,((DialogueBubble.Winning ?? ((GameObject[]) new GameObject[0])).Length))];
+        var WinningBubble = DialogueBubble.Winning[UnityEngine.Random.Range(0,DialogueBubble.Winning.Length)];
         var FacialStartTalk = (FacialMouth)NekomimiGlados.GetComponent(typeof(FacialMouth));
         // Winning[0] picks one of three voice lines at random. The other entries each have a fixed
         // line.
@@ -426,7 +411,7 @@ public class PlayRPS : MonoBehaviour
         // Winning needs at least four entries. Only indices 0 to 3 get a voice line.
         if(WinningBubble == DialogueBubble.Winning[0])
         {
-            NekomimiGlados.audio.clip = TheseSounds[UnityEngine.Random.Range(0,((TheseSounds ?? ((AudioClip[]) new AudioClip[0])).Length))] ;
+            NekomimiGlados.audio.clip = TheseSounds[UnityEngine.Random.Range(0,TheseSounds.Length)] ;
             FacialStartTalk.sounds = NekomimiGlados.audio.clip;
             NekomimiGlados.audio.Play();
             StartCoroutine_Auto(FacialStartTalk.LipSync());
@@ -457,7 +442,7 @@ public class PlayRPS : MonoBehaviour
 
     public virtual  void Random_WinningTaunt()
     {
-        var WinningTauntBubble = DialogueBubble.WinningTaunt[UnityEngine.Random.Range(0,((DialogueBubble.WinningTaunt ?? ((GameObject[]) new GameObject[0])).Length))];
+        var WinningTauntBubble = DialogueBubble.WinningTaunt[UnityEngine.Random.Range(0,DialogueBubble.WinningTaunt.Length)];
         var FacialStartTalk = (FacialMouth)NekomimiGlados.GetComponent(typeof(FacialMouth));
         // WinningTaunt needs at least four entries for these comparisons.
         if(WinningTauntBubble == DialogueBubble.WinningTaunt[0]){NekomimiGlados.audio.clip = VoiceToPlay[14];FacialStartTalk.sounds = VoiceToPlay[14];NekomimiGlados.audio.Play();StartCoroutine_Auto(FacialStartTalk.LipSync());}
@@ -508,7 +493,7 @@ public class PlayRPS : MonoBehaviour
         EffectSystem(false);
         Random_Winning();
         var Animation_Win = new string[3]{"Happy_win_a","Happy_win_b","Happy_win_c"};
-        var Winloadanim = Animation_Win[UnityEngine.Random.Range(0,((Animation_Win ?? new string[0]).Length ))];
+        var Winloadanim = Animation_Win[UnityEngine.Random.Range(0,Animation_Win.Length)];
         // Only the third win animation gets the right-eye blink.
         if(Winloadanim == Animation_Win[2]) ((NekomimiFaceposer)NekomimiGlados.GetComponent(typeof(NekomimiFaceposer))).RightEyeBlink();
         // ClampForever holds the last pose until the cross-fade to Happy_Idle, so there is no snap
@@ -543,7 +528,7 @@ public class PlayRPS : MonoBehaviour
     }
     public virtual void Random_Losing()
     {
-        var LoosingBubble = DialogueBubble.Losing[UnityEngine.Random.Range(0,((DialogueBubble.Losing ?? ((GameObject[]) new GameObject[0])).Length))];
+        var LoosingBubble = DialogueBubble.Losing[UnityEngine.Random.Range(0,DialogueBubble.Losing.Length)];
         var FacialStartTalk = (FacialMouth)NekomimiGlados.GetComponent(typeof(FacialMouth));
         // Losing needs at least five entries. Only indices 0 to 4 get a voice line.
         if(LoosingBubble == DialogueBubble.Losing[0]){NekomimiGlados.audio.clip = VoiceToPlay[18];FacialStartTalk.sounds = VoiceToPlay[18];NekomimiGlados.audio.Play();StartCoroutine_Auto(FacialStartTalk.LipSync());}
@@ -556,7 +541,7 @@ public class PlayRPS : MonoBehaviour
 
     public virtual void Random_LosingTaunt()
     {
-        var LoosingTauntBubble = DialogueBubble.LosingTaunt[UnityEngine.Random.Range(0,((DialogueBubble.LosingTaunt ?? ((GameObject[]) new GameObject[0])).Length))];
+        var LoosingTauntBubble = DialogueBubble.LosingTaunt[UnityEngine.Random.Range(0,DialogueBubble.LosingTaunt.Length)];
         var FacialStartTalk = (FacialMouth)NekomimiGlados.GetComponent(typeof(FacialMouth));
         // LosingTaunt needs at least three entries.
         if(LoosingTauntBubble == DialogueBubble.LosingTaunt[0]){NekomimiGlados.audio.clip = VoiceToPlay[16];FacialStartTalk.sounds = VoiceToPlay[16];NekomimiGlados.audio.Play();StartCoroutine_Auto(FacialStartTalk.LipSync());}
@@ -580,14 +565,12 @@ public class PlayRPS : MonoBehaviour
         Music.wineffect();
         EffectSystem(true);
         Random_Losing();
-        // The animation array and its variable keep the names used for the win case, but here they
-        // hold the losing clips.
-        var Animation_Win = new string[3]{"Lost_a","Lost_b","Lost_c"};
-        var Winloadanim = Animation_Win[UnityEngine.Random.Range(0,((Animation_Win ?? new string[0]).Length ))];
+        var Animation_Lost = new string[3]{"Lost_a","Lost_b","Lost_c"};
+        var Lostloadanim = Animation_Lost[UnityEngine.Random.Range(0,Animation_Lost.Length)];
         ((NekomimiFaceposer)NekomimiGlados.GetComponent(typeof(NekomimiFaceposer))).sadeyebrow();
-        NekomimiGlados.animation[Winloadanim].wrapMode = WrapMode.ClampForever;
-        NekomimiGlados.animation.CrossFade(Winloadanim,1);
-        yield return new WaitForSeconds(NekomimiGlados.animation[Winloadanim].length*1.2f);
+        NekomimiGlados.animation[Lostloadanim].wrapMode = WrapMode.ClampForever;
+        NekomimiGlados.animation.CrossFade(Lostloadanim,1);
+        yield return new WaitForSeconds(NekomimiGlados.animation[Lostloadanim].length*1.2f);
         Disable_all_Bubble();
         Random_LosingTaunt();
         NekomimiGlados.animation["UnHappy_Idle"].wrapMode = WrapMode.Loop;
