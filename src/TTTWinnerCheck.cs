@@ -292,21 +292,8 @@ public class TTTWinnerCheck : MonoBehaviour
 		GladosButton.IconStatus.C2Button = false;
 		GladosButton.IconStatus.C3Button = false;
 		GladosButton.LiteDownButton();
-		int iconIndex = 0;
-		GameObject[] icons = this.PlayerIcons;
-		GameObject go;
-		for (; iconIndex < icons.Length; iconIndex++)
-		{
-			go = icons[iconIndex];
-			go.SetActive(false);
-		}
-		int stripIndex = 0;
-		GameObject[] strips = this.WinnerStrip;
-		for (; stripIndex < strips.Length; stripIndex++)
-		{
-			go = strips[stripIndex];
-			go.SetActive(false);
-		}
+		foreach (GameObject icon in PlayerIcons) icon.SetActive(false);
+		foreach (GameObject strip in WinnerStrip) strip.SetActive(false);
 	}
 
 	public virtual void Main()

@@ -410,8 +410,8 @@ string[] win_random ={"Happy_win_a","Happy_win_b","Happy_win_c"};
 string 	Randomwin = win_random[Random.Range(0,win_random.Length)];
 // Only the third win animation also closes the right eye.
 if (Randomwin == win_random[2]) { 
-NekomimiFaceposer  PlsayRightEyeClose = NekomimiGlados.GetComponent("NekomimiFaceposer") as NekomimiFaceposer ;
-PlsayRightEyeClose.RightEyeBlink ();
+NekomimiFaceposer  NekomimiFace = NekomimiGlados.GetComponent("NekomimiFaceposer") as NekomimiFaceposer ;
+NekomimiFace.RightEyeBlink ();
 
 }
 // ClampForever holds the last pose until the crossfade to idle below.
@@ -550,8 +550,8 @@ Random_Losing () ;
 
 string[] Lost_random ={"Lost_a","Lost_b","Lost_c"};
 string Randomlost = Lost_random[Random.Range(0,Lost_random.Length)];
-NekomimiFaceposer  NekomimiEyebullow = NekomimiGlados.GetComponent("NekomimiFaceposer") as NekomimiFaceposer ;
-NekomimiEyebullow.sadeyebrow () ;
+NekomimiFaceposer  NekomimiFace = NekomimiGlados.GetComponent("NekomimiFaceposer") as NekomimiFaceposer ;
+NekomimiFace.sadeyebrow () ;
 NekomimiGlados.animation[Randomlost].wrapMode = WrapMode.ClampForever ;
 NekomimiGlados.animation.CrossFade(Randomlost,1f);
 yield return new WaitForSeconds (NekomimiGlados.animation[Randomlost].length * 1.2f);
@@ -774,8 +774,8 @@ BackToMainMenu () ;
 else if (PlayerScore > GladosScore) {
 StartCoroutine(HideAllIcon ());
 
-NekomimiFaceposer  NekomimiEyebullow = NekomimiGlados.GetComponent("NekomimiFaceposer") as NekomimiFaceposer ;
-NekomimiEyebullow.sadeyebrow () ;
+NekomimiFaceposer  NekomimiFace = NekomimiGlados.GetComponent("NekomimiFaceposer") as NekomimiFaceposer ;
+NekomimiFace.sadeyebrow () ;
 
 Finalizing_end () ;
 NekomimiGlados.animation["UnHappy_Idle"].wrapMode = WrapMode.Loop ;
@@ -2051,8 +2051,8 @@ yield return new WaitForSeconds (0.1f);
 
 				// Finds player cells by the "TTTPlayer" tag, so only active ones get the turn
 				// handover.
-				GameObject[] x2 = GameObject.FindGameObjectsWithTag("TTTPlayer") ;
-                foreach (GameObject i in x2)
+				GameObject[] TTTPlayers = GameObject.FindGameObjectsWithTag("TTTPlayer") ;
+                foreach (GameObject i in TTTPlayers)
                  {
 
                  TTTButton MA = i.GetComponent("TTTButton") as TTTButton ;

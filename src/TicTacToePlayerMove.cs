@@ -47,13 +47,13 @@ public class TicTacToePlayerMove : MonoBehaviour {
 	public virtual void PlayerMoving () {
 		GladosTTTAI.Round = GladosTTTAI.Round + 1;
 		// ================= HAND THE ROUND OVER ON ALL THE BUTTONS
-		GameObject[] PPlayer = GameObject.FindGameObjectsWithTag("TTTPlayer");
+		GameObject[] TTTPlayers = GameObject.FindGameObjectsWithTag("TTTPlayer");
 		// Every object tagged TTTPlayer must carry a TTTButton, or the cast yields null and the
 		// call throws.
-		foreach (GameObject ppos in PPlayer)
+		foreach (GameObject cell in TTTPlayers)
 		{
-			TTTButton buttonPos = (TTTButton)ppos.GetComponent("TTTButton");
-			buttonPos.GladosRoundExchange();
+			TTTButton button = (TTTButton)cell.GetComponent("TTTButton");
+			button.GladosRoundExchange();
 		}
 			
 		// ================== GLADOS
