@@ -10,15 +10,15 @@ public class NekomimiFaceposer : MonoBehaviour
 	private float faceSpeed;
 	private float MaximumBlend;
 	private float MinimumBlend;
-	private float blendtwo;
-	private float blendthree;
+	private float mouthBlend;
+	private float eyebrowBlend;
 	private bool plusyes;
 	private bool minusyes;
 	private float Operator;
 	
 	public bool RandomBlinking;
 	private float BlinkingSpeed;
-	private float blendOne;
+	private float blinkBlend;
 	private bool startblink;
 	private bool startblinkB;
 
@@ -55,13 +55,13 @@ public class NekomimiFaceposer : MonoBehaviour
 	{
 		if (startblink)
 		{
-			skinnedMeshRenderer.SetBlendShapeWeight(3, blendOne);
-			blendOne += BlinkingSpeed;
+			skinnedMeshRenderer.SetBlendShapeWeight(3, blinkBlend);
+			blinkBlend += BlinkingSpeed;
 		}
 		
 		// Once the weight reaches 100 the blink reverses; with speed 10 from 0, ten frames close
 		// and ten frames open the eye.
-		if (!(blendOne < 100))
+		if (!(blinkBlend < 100))
 		{
 			startblinkB = true;
 			startblink = false;
@@ -69,15 +69,15 @@ public class NekomimiFaceposer : MonoBehaviour
 		
 		if (startblinkB)
 		{
-			skinnedMeshRenderer.SetBlendShapeWeight(3, blendOne);
-			blendOne -= BlinkingSpeed;
+			skinnedMeshRenderer.SetBlendShapeWeight(3, blinkBlend);
+			blinkBlend -= BlinkingSpeed;
 		}
 		
 		// Both flags clear at or below zero and the eyelid is set open, so the blink idles until
 		// EyeBlinking sets startblink again.
-		if (!(blendOne > 0))
+		if (!(blinkBlend > 0))
 		{
-			skinnedMeshRenderer.SetBlendShapeWeight(3, blendOne);
+			skinnedMeshRenderer.SetBlendShapeWeight(3, blinkBlend);
 			startblinkB = false;
 			startblink = false;
 		}
@@ -107,39 +107,39 @@ public class NekomimiFaceposer : MonoBehaviour
 	public virtual void FaceRandomNow()
 	{
 		// Weights are applied before the step, so the values shown lag the clamps by one frame.
-		skinnedMeshRenderer.SetBlendShapeWeight(16, blendtwo);
-		skinnedMeshRenderer.SetBlendShapeWeight(21, blendtwo);
-		skinnedMeshRenderer.SetBlendShapeWeight(8, blendthree);
-		skinnedMeshRenderer.SetBlendShapeWeight(10, blendthree);
-		skinnedMeshRenderer.SetBlendShapeWeight(17, blendthree);
-		skinnedMeshRenderer.SetBlendShapeWeight(19, blendthree);
+		skinnedMeshRenderer.SetBlendShapeWeight(16, mouthBlend);
+		skinnedMeshRenderer.SetBlendShapeWeight(21, mouthBlend);
+		skinnedMeshRenderer.SetBlendShapeWeight(8, eyebrowBlend);
+		skinnedMeshRenderer.SetBlendShapeWeight(10, eyebrowBlend);
+		skinnedMeshRenderer.SetBlendShapeWeight(17, eyebrowBlend);
+		skinnedMeshRenderer.SetBlendShapeWeight(19, eyebrowBlend);
 		
 		if (plusyes)
 		{
-			blendtwo += faceSpeed;
-			blendthree += faceSpeed;
+			mouthBlend += faceSpeed;
+			eyebrowBlend += faceSpeed;
 		}
 		
 		if (minusyes)
 		{
-			blendtwo -= faceSpeed;
-			blendthree -= faceSpeed;
+			mouthBlend -= faceSpeed;
+			eyebrowBlend -= faceSpeed;
 		}
 		
 		// Mouth weight stays within the random MinimumBlend to MaximumBlend band, for example 10
 		// to 35.
-		if (!(blendtwo < MaximumBlend))
-			blendtwo = MaximumBlend;
+		if (!(mouthBlend < MaximumBlend))
+			mouthBlend = MaximumBlend;
 		
-		if (!(blendtwo > MinimumBlend))
-			blendtwo = MinimumBlend;
+		if (!(mouthBlend > MinimumBlend))
+			mouthBlend = MinimumBlend;
 		
 		// Eyebrow weight is held between 1 and 99 rather than 0 and 100.
-		if (!(blendthree < 100))
-			blendthree = 99;
+		if (!(eyebrowBlend < 100))
+			eyebrowBlend = 99;
 		
-		if (!(blendthree > 0))
-			blendthree = 1;
+		if (!(eyebrowBlend > 0))
+			eyebrowBlend = 1;
 	}
 
 	public virtual void FaceTalking(float TalkingNow)

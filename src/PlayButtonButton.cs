@@ -14,7 +14,7 @@ public class PlayButtonButton : UnityEngine.MonoBehaviour
 	/// Flips at every Yoyo start. True means the game buttons are hidden and the menu buttons
 	/// shown.
 	/// </summary>
-	private bool Nein = false;
+	private bool ShowMenuButton = false;
 	/// <summary>
 	/// Set only once the hide sequence has finished, so Escape does nothing until both menu buttons
 	/// are showing.
@@ -35,10 +35,10 @@ public class PlayButtonButton : UnityEngine.MonoBehaviour
 	
 	public virtual IEnumerator Yoyo()
 	{
-		// Nein flips before the first wait, so a start during the 0.2 s sequence runs the opposite
-		// sequence alongside it.
-		Nein = !Nein;
-		if (Nein) 
+		// ShowMenuButton flips before the first wait, so a start during the 0.2 s sequence runs the
+		// opposite sequence alongside it.
+		ShowMenuButton = !ShowMenuButton;
+		if (ShowMenuButton) 
 		{
 			// Needs three GameButton entries and two MenuButton entries.
 			GameButton[0].SetActive(false);
